@@ -1,0 +1,12 @@
+using System.IO;
+
+namespace XUtliPoolLib
+{
+	// Little-endian, as BinaryReader reads.
+	public class XBinaryReader : BinaryReader
+	{
+		public XBinaryReader(Stream stream) : base(stream)
+		{
+		}
+	}
+}

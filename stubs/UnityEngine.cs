@@ -1,0 +1,4 @@
+// Stand-in for the Unity engine, the host; the code uses none of it.
+namespace UnityEngine
+{
+}
